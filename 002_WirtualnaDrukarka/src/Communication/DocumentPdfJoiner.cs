@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 
 using WirtualnaDrukarka.Communication.Data;
-using WirtualnaDrukarka.Core.Communication;
-using WirtualnaDrukarka.Core.Exceptions;
-using WirtualnaDrukarka.Core.Responses;
-using WirtualnaDrukarka.Core.File;
-using WirtualnaDrukarka.Core.File.Image;
 using WirtualnaDrukarka.DataStorage;
 using WirtualnaDrukarka.FileManagementTools;
 using WirtualnaDrukarka.VirtualPrinterDriver;
-using WirtualnaDrukarka.Core;
 
 namespace WirtualnaDrukarka.Communication
 {

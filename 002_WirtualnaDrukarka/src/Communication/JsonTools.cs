@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using JsonLib = Newtonsoft.Json;
 
-using WirtualnaDrukarka.Core.Json;
 using WirtualnaDrukarka.Communication.Data;
 using WirtualnaDrukarka.DataStorage;
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WirtualnaDrukarka.Communication.Data;
+using InstanceData = WirtualnaDrukarka.Communication.Data.InstanceData;
 using WirtualnaDrukarka.DataStorage;
 using WirtualnaDrukarka.GUI;
 using WirtualnaDrukarka.Log;

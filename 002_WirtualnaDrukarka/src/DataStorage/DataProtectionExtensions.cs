@@ -65,7 +65,7 @@ namespace WirtualnaDrukarka.DataStorage
 
             return decryptedBytes;
         }
-        public static string DecryptText( string input )
+        public static string DecryptText( this string input )
         {
             // Get the bytes of the string
             byte[] bytesToBeDecrypted = Convert.FromBase64String( input );

@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 
 using WirtualnaDrukarka.Log;
 using WirtualnaDrukarka.Properties;
-using WirtualnaDrukarka.Core.Json;
 using WirtualnaDrukarka.Communication;
 
 using Newtonsoft.Json;

@@ -48,14 +48,14 @@ namespace WirtualnaDrukarka.VirtualPrinterDriver
                     // Any nonzero exit code from the printer-based conversion counts as failure.
                     if (result != 0){
                         string description = String.Format("Attachment conversion error for attachment {0}. Exit code {1}", attachment.Path, result);
-                        Logger.GetLog().Error(description);
+                        Log.Logger.GetLog().Error(description);
 
                         return AttachmentConverterResult.Error(description);
                     }
                     
                 }catch (VirtualPrinterException ex){
                     string description = "Error while converting attachment [" + attachment.Path + "]";
-                    Logger.GetLog().Error(description, ex);
+                    Log.Logger.GetLog().Error(description, ex);
                     return AttachmentConverterResult.Error(description);
                 }
             }
@@ -71,7 +71,7 @@ namespace WirtualnaDrukarka.VirtualPrinterDriver
 
             }catch (Exception ex){
                 string description = String.Format("Could not load converted attachment from path {0}", convertedAttachmentPath);
-                Logger.GetLog().Error(description, ex);
+                Log.Logger.GetLog().Error(description, ex);
 
                 return AttachmentConverterResult.Error(description);
             }

@@ -53,10 +53,10 @@ namespace WirtualnaDrukarka.VirtualPrinterDriver
             for (int page = 1; page <= _documentReader.NumberOfPages; page++)
             {
                 PdfDictionary pageDictionary = _documentReader.GetPageN(page);
-                PdfDictionary resources = pageDictionary.GetAsDict(PdfName.RESOURCES);
+                PdfDictionary resources = pageDictionary.GetAsDict(PdfName.Resources);
                 if (resources != null)
                 {
-                    PdfDictionary xobjects = resources.GetAsDict(PdfName.XOBJECT);
+                    PdfDictionary xobjects = resources.GetAsDict(PdfName.Xobject);
 
                     if (xobjects != null)
                     {
@@ -69,15 +69,15 @@ namespace WirtualnaDrukarka.VirtualPrinterDriver
 
                             if (pdfObject.IsStream())
                             {
-                                PRStream imageObject = (PRStream)pdfObject;
+                                PrStream imageObject = (PrStream)pdfObject;
                                 if (imageObject != null)
                                 {
-                                    if (PdfName.IMAGE.Equals(imageObject.Get(PdfName.SUBTYPE)))
+                                    if (PdfName.Image.Equals(imageObject.Get(PdfName.Subtype)))
                                     {
                                         Size size = new Size();
 
-                                        size.width = ((PdfNumber)imageObject.Get(PdfName.WIDTH)).IntValue;
-                                        size.height = ((PdfNumber)imageObject.Get(PdfName.HEIGHT)).IntValue;
+                                        size.width = ((PdfNumber)imageObject.Get(PdfName.Width)).IntValue;
+                                        size.height = ((PdfNumber)imageObject.Get(PdfName.Height)).IntValue;
                                         Logger.GetLog().Debug("GetImageMetadata: Image size width: " + size.width + "px, height: " + size.height + "px");
 
                                         PdfImageInfo imageInfo = new PdfImageInfo();
@@ -102,7 +102,7 @@ namespace WirtualnaDrukarka.VirtualPrinterDriver
                 
                 // Only a single content stream is read. When the contents are an array of streams,
                 // no point sizes are found, so the resolutions stay -1.
-                PRStream pageContents = (PRStream)pageDictionary.GetAsStream(PdfName.CONTENTS);
+                PrStream pageContents = (PrStream)pageDictionary.GetAsStream(PdfName.Contents);
                 if (pageContents != null)
                 {
                     Byte[] contents = PdfReader.GetStreamBytes(pageContents);

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using WirtualnaDrukarka.VirtualPrinter;
 using WirtualnaDrukarka.Log;
 using WirtualnaDrukarka.VirtualPrinterDriver;
 

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using WirtualnaDrukarka.VirtualPrinterDriver;
-using WirtualnaDrukarka.VirtualPrinter;
 using WirtualnaDrukarka.Messages;
 
 namespace WirtualnaDrukarka.Communication.Data

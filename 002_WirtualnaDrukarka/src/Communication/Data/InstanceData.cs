@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
-using WirtualnaDrukarka.VirtualPrinter;
 using WirtualnaDrukarka.Log;
 using WirtualnaDrukarka.VirtualPrinterDriver;
 using WirtualnaDrukarka.DataStorage;

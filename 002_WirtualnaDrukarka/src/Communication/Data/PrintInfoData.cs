@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using WirtualnaDrukarka.VirtualPrinter;
 using WirtualnaDrukarka.Log;
 using WirtualnaDrukarka.VirtualPrinterDriver;
 using WirtualnaDrukarka.DataStorage;

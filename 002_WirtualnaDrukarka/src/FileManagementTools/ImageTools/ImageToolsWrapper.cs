@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 
-using WirtualnaDrukarka.Core.File.Image;
 using WirtualnaDrukarka.DataStorage;
 using WirtualnaDrukarka.Log;
 
