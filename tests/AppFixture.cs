@@ -45,6 +45,8 @@ namespace WirtualnaDrukarka.Tests
             {
                 Thread.Sleep(200);
             }
+            // Started first: under Mono the SOAP client reads the entry assembly's configuration.
+            Assert.NotNull(Form);
         }
 
         private static bool Listening()
@@ -130,8 +132,17 @@ namespace WirtualnaDrukarka.Tests
         /// </summary>
         public static string CreatePdf(string path, int pages, bool blank = false)
         {
+            using (FileStream file = new FileStream(path, FileMode.Create))
+            {
+                WritePdf(file, pages, blank);
+            }
+            return path;
+        }
+
+        private static void WritePdf(Stream file, int pages, bool blank)
+        {
             Document document = new Document(PageSize.A4);
-            PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(path, FileMode.Create));
+            PdfWriter writer = PdfWriter.GetInstance(document, file);
             document.Open();
             for (int page = 0; page < pages; page++)
             {
@@ -145,7 +156,6 @@ namespace WirtualnaDrukarka.Tests
                 }
             }
             document.Close();
-            return path;
         }
 
         public static int PageCount(string pdfPath)

@@ -20,39 +20,42 @@ namespace WirtualnaDrukarka.FileManagementTools
         public static string CombinePdfs(string outputPdfPath, PdfChunk[] chunks)
         {
             List<PdfReader> readers = new List<PdfReader>();
-            Document document = new Document();
             try
             {
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(outputPdfPath, FileMode.Create));
-                Rectangle pageSize = PageSize.A4;
-                foreach (PdfChunk chunk in chunks)
+                using (FileStream output = new FileStream(outputPdfPath, FileMode.Create))
                 {
-                    if (chunk.Type == PdfChunkType.EMPTY_PAGE)
+                    Document document = new Document();
+                    PdfWriter writer = PdfWriter.GetInstance(document, output);
+                    Rectangle pageSize = PageSize.A4;
+                    foreach (PdfChunk chunk in chunks)
                     {
-                        StartPage(document, pageSize);
-                        writer.PageEmpty = false;
-                        continue;
-                    }
+                        if (chunk.Type == PdfChunkType.EMPTY_PAGE)
+                        {
+                            StartPage(document, pageSize);
+                            writer.PageEmpty = false;
+                            continue;
+                        }
 
-                    PdfReader reader = new PdfReader(chunk.PdfFilePath);
-                    readers.Add(reader);
-                    for (int page = 1; page <= reader.NumberOfPages; page++)
-                    {
-                        pageSize = reader.GetPageSizeWithRotation(page);
-                        StartPage(document, pageSize);
-                        PdfImportedPage importedPage = writer.GetImportedPage(reader, page);
-                        int rotation = reader.GetPageRotation(page);
-                        if (rotation == 90 || rotation == 270)
+                        PdfReader reader = new PdfReader(chunk.PdfFilePath);
+                        readers.Add(reader);
+                        for (int page = 1; page <= reader.NumberOfPages; page++)
                         {
-                            writer.DirectContent.AddTemplate(importedPage, 0, -1f, 1f, 0, 0, pageSize.Height);
-                        }
-                        else
-                        {
-                            writer.DirectContent.AddTemplate(importedPage, 1f, 0, 0, 1f, 0, 0);
+                            pageSize = reader.GetPageSizeWithRotation(page);
+                            StartPage(document, pageSize);
+                            PdfImportedPage importedPage = writer.GetImportedPage(reader, page);
+                            int rotation = reader.GetPageRotation(page);
+                            if (rotation == 90 || rotation == 270)
+                            {
+                                writer.DirectContent.AddTemplate(importedPage, 0, -1f, 1f, 0, 0, pageSize.Height);
+                            }
+                            else
+                            {
+                                writer.DirectContent.AddTemplate(importedPage, 1f, 0, 0, 1f, 0, 0);
+                            }
                         }
                     }
+                    document.Close();
                 }
-                document.Close();
                 return outputPdfPath;
             }
             catch (Exception ex)
