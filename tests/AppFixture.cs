@@ -38,12 +38,18 @@ namespace WirtualnaDrukarka.Tests
             {
                 WorkingDirectory = BinDirectory,
                 UseShellExecute = false,
-                RedirectStandardOutput = true
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
             });
             _service.BeginOutputReadLine();
+            _service.BeginErrorReadLine();
             for (int i = 0; i < 100 && !Listening(); i++)
             {
                 Thread.Sleep(200);
+            }
+            if (_service.HasExited)
+            {
+                throw new InvalidOperationException("The stand-in service did not start: is port 8088 taken?");
             }
             // Started first: under Mono the SOAP client reads the entry assembly's configuration.
             Assert.NotNull(Form);
@@ -168,11 +174,11 @@ namespace WirtualnaDrukarka.Tests
 
         public void Dispose()
         {
+            _service.Kill();
             if (_form != null && !_form.IsDisposed)
             {
                 _form.Invoke(new Action(_form.Close));
             }
-            _service.Kill();
         }
     }
 }

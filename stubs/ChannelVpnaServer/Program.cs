@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 using iTextSharp.text;
@@ -66,17 +67,23 @@ namespace ChannelVpnaServer
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
-                try
-                {
-                    Handle(context);
-                }
-                catch (Exception ex)
-                {
-                    Console.Error.WriteLine(ex);
-                    context.Response.StatusCode = 500;
-                }
-                context.Response.Close();
+                ThreadPool.QueueUserWorkItem(_ => Serve(context));
             }
+        }
+
+        private static void Serve(HttpListenerContext context)
+        {
+            context.Response.KeepAlive = false;
+            try
+            {
+                Handle(context);
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine(ex);
+                context.Response.StatusCode = 500;
+            }
+            context.Response.Close();
         }
 
         private static void Handle(HttpListenerContext context)
@@ -99,7 +106,7 @@ namespace ChannelVpnaServer
             XmlElement body = (XmlElement)request.GetElementsByTagName("Body", SoapNamespace)[0];
             XmlElement operation = body.ChildNodes.OfType<XmlElement>().First();
             XmlElement parameter = operation.ChildNodes.OfType<XmlElement>().First();
-            Console.WriteLine("{0} {1}", DateTime.Now, operation.LocalName);
+            Console.WriteLine("{0:HH:mm:ss.fff} {1}", DateTime.Now, operation.LocalName);
 
             object result;
             switch (operation.LocalName)
