@@ -120,9 +120,11 @@ namespace WirtualnaDrukarka.Tests
             throw new TimeoutException("The program did not start: see WirtualnaDrukarka.log");
         }
 
+        private static readonly string TestDirectory = Path.Combine(Path.GetTempPath(), "wd-tests");
+
         public static string NewDirectory()
         {
-            string directory = Path.Combine(Path.GetTempPath(), "wd-tests", Guid.NewGuid().ToString("N"));
+            string directory = Path.Combine(TestDirectory, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(directory);
             return directory;
         }
@@ -179,6 +181,7 @@ namespace WirtualnaDrukarka.Tests
             {
                 _form.Invoke(new Action(_form.Close));
             }
+            Directory.Delete(TestDirectory, true);
         }
     }
 }
