@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Xml;
@@ -58,51 +59,108 @@ namespace ChannelVpnaServer
             Directory.CreateDirectory(_outbox);
             int port = args.Length > 0 ? int.Parse(args[0]) : _settings.port;
 
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
+            // A plain socket loop: Mono's HttpListener stops answering on this machine once a
+            // client has dropped a connection or taken an error status.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("ChannelVpnaServer listening on http://127.0.0.1:{0}/, outbox {1}", port, _outbox);
 
             while (true)
             {
-                HttpListenerContext context = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Serve(context));
+                TcpClient client = listener.AcceptTcpClient();
+                ThreadPool.QueueUserWorkItem(_ => Serve(client));
             }
         }
 
-        private static void Serve(HttpListenerContext context)
+        /// <summary>
+        /// Answers one HTTP/1.1 request with a Content-Length body, then closes the connection.
+        /// </summary>
+        private static void Serve(TcpClient client)
         {
-            context.Response.KeepAlive = false;
-            try
+            using (client)
             {
-                Handle(context);
+                try
+                {
+                    NetworkStream stream = client.GetStream();
+                    string method;
+                    Dictionary<string, string> headers = ReadHead(stream, out method);
+                    string value;
+                    if (headers.TryGetValue("expect", out value) && value.Equals("100-continue", StringComparison.OrdinalIgnoreCase))
+                    {
+                        Send(stream, "HTTP/1.1 100 Continue\r\n\r\n");
+                    }
+                    byte[] body = new byte[headers.TryGetValue("content-length", out value) ? int.Parse(value) : 0];
+                    for (int read = 0, count; read < body.Length; read += count)
+                    {
+                        count = stream.Read(body, read, body.Length - read);
+                        if (count == 0) throw new EndOfStreamException();
+                    }
+
+                    MemoryStream response = new MemoryStream();
+                    string status;
+                    try
+                    {
+                        status = Handle(method, headers.TryGetValue("authorization", out value) ? value : null, body, response);
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.Error.WriteLine(ex);
+                        status = "500 Internal Server Error";
+                        response.SetLength(0);
+                    }
+                    Send(stream, "HTTP/1.1 " + status + "\r\nConnection: close\r\nContent-Length: " + response.Length + "\r\n\r\n");
+                    response.WriteTo(stream);
+                }
+                catch (IOException)
+                {
+                    // The client closed the connection, e.g. a check that the port is open.
+                }
             }
-            catch (Exception ex)
-            {
-                Console.Error.WriteLine(ex);
-                context.Response.StatusCode = 500;
-            }
-            context.Response.Close();
         }
 
-        private static void Handle(HttpListenerContext context)
+        private static Dictionary<string, string> ReadHead(Stream stream, out string method)
         {
-            HttpListenerBasicIdentity identity = context.User == null ? null : context.User.Identity as HttpListenerBasicIdentity;
-            if (identity == null || identity.Name != _settings.serviceAccount.login || identity.Password != _settings.serviceAccount.password)
+            StringBuilder head = new StringBuilder();
+            while (head.Length < 4 || head[head.Length - 1] != '\n' || head[head.Length - 3] != '\n')
             {
-                context.Response.StatusCode = 401;
-                context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"ChannelVpnaService\"");
-                return;
+                int b = stream.ReadByte();
+                if (b < 0) throw new EndOfStreamException();
+                head.Append((char)b);
             }
-            if (context.Request.HttpMethod != "POST")
+            string[] lines = head.ToString().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            method = lines[0].Split(' ')[0];
+            Dictionary<string, string> headers = new Dictionary<string, string>();
+            foreach (string line in lines.Skip(1))
             {
-                context.Response.StatusCode = 404;
-                return;
+                int colon = line.IndexOf(':');
+                headers[line.Substring(0, colon).Trim().ToLowerInvariant()] = line.Substring(colon + 1).Trim();
+            }
+            return headers;
+        }
+
+        private static void Send(Stream stream, string text)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            stream.Write(bytes, 0, bytes.Length);
+        }
+
+        /// <summary>
+        /// Returns the status line's code and text, with any headers of its own after it.
+        /// </summary>
+        private static string Handle(string method, string authorization, byte[] content, Stream response)
+        {
+            string expected = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(_settings.serviceAccount.login + ":" + _settings.serviceAccount.password));
+            if (authorization != expected)
+            {
+                return "401 Unauthorized\r\nWWW-Authenticate: Basic realm=\"ChannelVpnaService\"";
+            }
+            if (method != "POST")
+            {
+                return "404 Not Found";
             }
 
             XmlDocument request = new XmlDocument();
-            request.Load(context.Request.InputStream);
+            request.Load(new MemoryStream(content));
             XmlElement body = (XmlElement)request.GetElementsByTagName("Body", SoapNamespace)[0];
             XmlElement operation = body.ChildNodes.OfType<XmlElement>().First();
             XmlElement parameter = operation.ChildNodes.OfType<XmlElement>().First();
@@ -121,10 +179,10 @@ namespace ChannelVpnaServer
                     result = SendToPrint(Read<docSendToPrintIn>(parameter));
                     break;
                 default:
-                    context.Response.StatusCode = 404;
-                    return;
+                    return "404 Not Found";
             }
-            Write(context.Response, operation.LocalName, result);
+            Write(response, operation.LocalName, result);
+            return "200 OK\r\nContent-Type: text/xml; charset=utf-8";
         }
 
         private static T Read<T>(XmlElement element)
@@ -133,10 +191,9 @@ namespace ChannelVpnaServer
             return (T)serializer.Deserialize(new XmlNodeReader(element));
         }
 
-        private static void Write(HttpListenerResponse response, string operation, object result)
+        private static void Write(Stream response, string operation, object result)
         {
-            response.ContentType = "text/xml; charset=utf-8";
-            using (XmlWriter writer = XmlWriter.Create(response.OutputStream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
+            using (XmlWriter writer = XmlWriter.Create(response, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
             {
                 writer.WriteStartElement("soap", "Envelope", SoapNamespace);
                 writer.WriteStartElement("soap", "Body", SoapNamespace);
