@@ -1,5 +1,8 @@
 using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using DocumentConverter;
+using novapiLib80;
 using Xunit;
 
 namespace WirtualnaDrukarka.Tests
@@ -22,6 +25,11 @@ namespace WirtualnaDrukarka.Tests
             // machine refuses (Win32 error 5 under Mono).
             VirtualPrinterException ex = Assert.Throws<VirtualPrinterException>(() => converter.PrintDocument(text, directory, "out.pdf"));
             Assert.Equal("You do not have permission to print this file. ", ex.Message);
+
+            // The failed print leaves the printer as it was: without an active profile.
+            NovaPdfOptions80 printer = (NovaPdfOptions80)typeof(VirtualPrinterDocumentConverter).GetField("pNova", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(converter);
+            string activeProfile;
+            Assert.Throws<COMException>(() => printer.GetActiveProfile(out activeProfile));
         }
     }
 }

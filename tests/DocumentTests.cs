@@ -1,6 +1,8 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
 using WirtualnaDrukarka.Communication.Data;
 using WirtualnaDrukarka.DataStorage;
 using WirtualnaDrukarka.GUI;
@@ -48,6 +50,21 @@ namespace WirtualnaDrukarka.Tests
             Assert.Equal(-1f, blank.PagesProperties[0].LeftMargin);
             Assert.Equal(-1f, blank.PagesProperties[0].BottomMargin);
             new DocumentValidator(blank, VPApplication.Instance.PdfValidationRules).ValidateDocument(true);
+
+            // An image drawn 20 points from the left edge, drawn again with Do on its own line.
+            string imagePath = Path.Combine(VirtualPrinterController.Instance.OutputDirectory, "image.pdf");
+            using (FileStream file = new FileStream(imagePath, FileMode.Create))
+            {
+                Document pdf = new Document(PageSize.A4);
+                PdfWriter writer = PdfWriter.GetInstance(pdf, file);
+                pdf.Open();
+                writer.DirectContent.AddImage(Image.GetInstance(2, 2, 1, 8, new byte[4]), 144, 0, 0, 72, 20, 500);
+                writer.DirectContent.SetLiteral("q 144 0 0 72 20 500 cm\n/img0 Do Q\n");
+                pdf.Close();
+            }
+            DocumentProperties image = new DocumentProperties(imagePath);
+            image.Load();
+            Assert.Equal(144f, image.ImagesInfo[0].SizeInPoints.width);
         }
 
         private static Category Broken(DocumentProperties document, DocumentValidationRules rules)

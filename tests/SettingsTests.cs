@@ -60,6 +60,11 @@ namespace WirtualnaDrukarka.Tests
             Assert.Equal("Krakow", (string)merged["city"]);
             Assert.Equal("bw", (string)merged["settings"]["printColor"]);
 
+            // A step that holds an older copy of the settings gets the current ones.
+            _app.Call(() => _app.Page.updateDefaultStepData("address", "{\"city\":\"Krakow\",\"settings\":{\"printColor\":\"color\"}}"));
+            merged = JObject.Parse(_app.Call(() => _app.Page.getDefaultStepData("address", true)));
+            Assert.Equal("bw", (string)merged["settings"]["printColor"]);
+
             InstanceData.Instance.AddAttachment("sent.pdf");
             _app.Call(() => _app.Page.updateDefaultStepData("CUR_ACTION", "{\"stepData\":{\"actionName\":\"documentSent\"}}"));
             Assert.Empty(InstanceData.Instance.AttachmentsData);

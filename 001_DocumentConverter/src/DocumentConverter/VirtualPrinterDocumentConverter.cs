@@ -43,56 +43,60 @@ namespace DocumentConverter
 
                 // Add new conversion profile to the profiles collection
                 pNova.AddProfile(NovaOptions.PROFILE, NovaOptions.PROFILE_IS_PUBLIC, out profileGuid);
-                // Load the profile from the collection so we can update it
-                pNova.LoadProfile(profileGuid);
-
-                // set the print to file
-                pNova.SetOptionLong(NovaOptions.NOVAPDF_SAVE_PROMPT_TYPE, 1);
-                // The folder and file name below only take effect together with this save folder
-                // type setting.
-                pNova.SetOptionLong(NovaOptions.NOVAPDF_SAVE_FOLDER_TYPE, 3);
-                pNova.SetOptionString(NovaOptions.NOVAPDF_SAVE_FOLDER, pathToDestinationFolder);
-                pNova.SetOptionString(NovaOptions.NOVAPDF_SAVE_FILE_NAME, fileName);
-
-                // do not open the PDF viewer
-                pNova.SetOptionBool(NovaOptions.NOVAPDF_ACTION_DEFAULT_VIEWER, 0);
-                // Silent printing keeps the printer from showing any dialog, so the hidden print
-                // job can finish unattended.
-                pNova.SetOptionBool(NovaOptions.NOVAPDF_ADV_SILENT_PRINT, 1);
-
-                // request the NOVAPDF_EVENT_FILE_SAVED notification
-                pNova.RegisterNovaEvent(NovaOptions.NOVAPDF_EVENT_FILE_SAVED);
-
-                // W przypadku plików DOCX (o ile przychodzą z OpenOffice) bardzo ważne jest by ustawić wartość parenta tego pliku
-                Logger.GetLog().Debug(String.Format("Licensing file {0} to print", pathToConvertedFile));
-                // The source file and the spooler helper are licensed before printing, so the job
-                // coming from them is accepted.
-                this.pNova.LicenseShellExecuteFile(pathToConvertedFile);
-                this.pNova.LicenseApplication(Global.NovaOptions.SPLWOW64_EXE);
-
-                // save the profile
-                pNova.SaveProfile();
-
-                // ustawienie grupy ustawień jako domyślną dla drukarki
-                pNova.SetActiveProfile(profileGuid);
-
-		        // The profile is saved and made active before printing, so the job picks up these
-		        // save settings.
-		        printDocument(pathToConvertedFile);
-
-                // wait for the NOVAPDF_EVENT_FILE_SAVED notification
                 int bCanceled = 0;
-                Logger.GetLog().Debug(String.Format("Waitig for event"));
-                // Waits at most 300 seconds, which is 300000 ms; a nonzero bCanceled is treated as
-                // a timeout below.
-                pNova.WaitForNovaEvent((int)TimeSpan.FromSeconds(300).TotalMilliseconds, out bCanceled);
-                Logger.GetLog().Debug(String.Format("Output file created"));
+                try {
+                    // Load the profile from the collection so we can update it
+                    pNova.LoadProfile(profileGuid);
 
-                // restore the default profile
-                this.setActiveProfile(defaultProfile);
+                    // set the print to file
+                    pNova.SetOptionLong(NovaOptions.NOVAPDF_SAVE_PROMPT_TYPE, 1);
+                    // The folder and file name below only take effect together with this save folder
+                    // type setting.
+                    pNova.SetOptionLong(NovaOptions.NOVAPDF_SAVE_FOLDER_TYPE, 3);
+                    pNova.SetOptionString(NovaOptions.NOVAPDF_SAVE_FOLDER, pathToDestinationFolder);
+                    pNova.SetOptionString(NovaOptions.NOVAPDF_SAVE_FILE_NAME, fileName);
 
-                // remove the printing profile
-                pNova.DeleteProfile(profileGuid);
+                    // do not open the PDF viewer
+                    pNova.SetOptionBool(NovaOptions.NOVAPDF_ACTION_DEFAULT_VIEWER, 0);
+                    // Silent printing keeps the printer from showing any dialog, so the hidden print
+                    // job can finish unattended.
+                    pNova.SetOptionBool(NovaOptions.NOVAPDF_ADV_SILENT_PRINT, 1);
+
+                    // request the NOVAPDF_EVENT_FILE_SAVED notification
+                    pNova.RegisterNovaEvent(NovaOptions.NOVAPDF_EVENT_FILE_SAVED);
+
+                    // W przypadku plików DOCX (o ile przychodzą z OpenOffice) bardzo ważne jest by ustawić wartość parenta tego pliku
+                    Logger.GetLog().Debug(String.Format("Licensing file {0} to print", pathToConvertedFile));
+                    // The source file and the spooler helper are licensed before printing, so the job
+                    // coming from them is accepted.
+                    this.pNova.LicenseShellExecuteFile(pathToConvertedFile);
+                    this.pNova.LicenseApplication(Global.NovaOptions.SPLWOW64_EXE);
+
+                    // save the profile
+                    pNova.SaveProfile();
+
+                    // ustawienie grupy ustawień jako domyślną dla drukarki
+                    pNova.SetActiveProfile(profileGuid);
+
+                    // The profile is saved and made active before printing, so the job picks up these
+                    // save settings.
+                    printDocument(pathToConvertedFile);
+
+                    // wait for the NOVAPDF_EVENT_FILE_SAVED notification
+                    Logger.GetLog().Debug(String.Format("Waitig for event"));
+                    // Waits at most 300 seconds, which is 300000 ms; a nonzero bCanceled is treated as
+                    // a timeout below.
+                    pNova.WaitForNovaEvent((int)TimeSpan.FromSeconds(300).TotalMilliseconds, out bCanceled);
+                    Logger.GetLog().Debug(String.Format("Output file created"));
+                } finally {
+                    // Once the profile exists it is restored and deleted on success and on any
+                    // exception, so the printer never stays on the temporary settings.
+                    // restore the default profile
+                    this.setActiveProfile(defaultProfile);
+
+                    // remove the printing profile
+                    pNova.DeleteProfile(profileGuid);
+                }
 
                 // Checked only after restoring and deleting the profile, so a timeout does not
                 // leave the temporary profile active.
@@ -102,7 +106,7 @@ namespace DocumentConverter
                     throw new VirtualPrinterException(message);
                 }
             } catch (System.Runtime.InteropServices.COMException e) {
-                // A COM error anywhere above skips restoring and deleting the profile.
+                // A COM error after AddProfile has already restored and deleted the profile above.
                 throw new VirtualPrinterException("Error creating WD profile:\r\n ", e);
             }
 
@@ -137,7 +141,7 @@ namespace DocumentConverter
 
 		/// <summary>
 		/// Starts the file's shell "printto" verb with the profile name as the printer argument and
-		/// blocks until that process exits.
+		/// waits at most 300 seconds for that process to exit.
 		/// </summary>
 		private void printDocument(string pathToConvertedFile) {
 			Logger.GetLog().Debug("Starting print task");
@@ -168,8 +172,9 @@ namespace DocumentConverter
 			}
 
 			// Waits for the printing application to exit before returning, so the caller only
-			// starts waiting for the saved file afterwards.
-			process.WaitForExit();
+			// starts waiting for the saved file afterwards; an application that stays open after
+			// printing is no longer waited for after 300 seconds.
+			process.WaitForExit((int)TimeSpan.FromSeconds(300).TotalMilliseconds);
 			process.Close();
 			Logger.GetLog().Debug("Print task completed");
 		}

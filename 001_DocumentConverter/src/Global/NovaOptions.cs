@@ -18,7 +18,7 @@ namespace Global
         public const string LICENSE_KEY = "YOUR-NOVAPDF-LICENSE-KEY";
 
         /// <summary>
-        /// Not read by the converter, which writes 300 seconds straight into its wait call.
+        /// Not read by the converter, which writes 300 seconds straight into its wait calls.
         /// </summary>
         public const int FILE_POOLING_TIMEOUT_SECONDS = 300;
         public const int FILE_POLLING_ITERVAL_MILISECONDS = 20;

@@ -47,7 +47,8 @@ namespace WirtualnaDrukarka.Communication
 
             foreach ( var pair in DeserializeSettingsData( jsonData ) )
             {
-                result.Add( pair.Key, pair.Value );
+                // A key already taken from the first string gets the later string's value.
+                result[pair.Key] = pair.Value;
             }
             return true;
         }

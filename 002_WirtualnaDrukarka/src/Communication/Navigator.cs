@@ -30,7 +30,7 @@ namespace WirtualnaDrukarka.Communication
                         "?requestId=" + InstanceData.Instance.requestId +
                         "&appVersion=" + Assembly.GetEntryAssembly().GetName().Version.ToString() +
                         "&demo=" + InstanceData.Instance.demo.ToString() +
-                        "&userLogin=" + InstanceData.Instance.authData.login;
+                        "&userLogin=" + Uri.EscapeDataString(InstanceData.Instance.authData.login);
                 case NavigationPage.ErrorPage:
                     {
                         return VPApplication.Instance.ApplicationUrls.ErrorPage +

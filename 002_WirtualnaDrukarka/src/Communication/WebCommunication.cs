@@ -397,7 +397,7 @@ namespace WirtualnaDrukarka.Communication
 
         /// <summary>
         /// Runs on the background thread started by sendDocumentForPrinting. The outcome is shown
-        /// by navigating to the error page or the status page.
+        /// by navigating to the error page or the status page, on the browser's own thread.
         /// </summary>
         public class SendToPrintWork
         {
@@ -415,7 +415,7 @@ namespace WirtualnaDrukarka.Communication
                     Logger.GetLog().Error(ex.Message);
                     MessageManager.Instance.SetLastMessage(new VPMessage(ex.Category, ex.Message));
 
-                    webBrowser.Navigate(Navigator.GetUrl(Navigator.NavigationPage.ErrorPage));
+                    webBrowser.BeginInvoke(new Action<string>(webBrowser.Navigate), Navigator.GetUrl(Navigator.NavigationPage.ErrorPage));
                     return;
                 }
                 catch (Exception ex)
@@ -423,11 +423,11 @@ namespace WirtualnaDrukarka.Communication
                     Logger.GetLog().Error(ex.Message);
                     MessageManager.Instance.SetLastMessage(new VPMessage(Category.WebServiceCommunication, ex.Message));
 
-                    webBrowser.Navigate(Navigator.GetUrl(Navigator.NavigationPage.ErrorPage));
+                    webBrowser.BeginInvoke(new Action<string>(webBrowser.Navigate), Navigator.GetUrl(Navigator.NavigationPage.ErrorPage));
                     return;
                 }
 
-                webBrowser.Navigate(Navigator.GetUrl(Navigator.NavigationPage.StatusPage));
+                webBrowser.BeginInvoke(new Action<string>(webBrowser.Navigate), Navigator.GetUrl(Navigator.NavigationPage.StatusPage));
             }
         }
 

@@ -94,17 +94,22 @@ namespace WirtualnaDrukarka.Communication
         /// </summary>
         public void CheckPdfReaderInstalled()
         {
-            RegistryKey regAdobe = Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Adobe");
+            RegistryKey regSoftware = Registry.LocalMachine.OpenSubKey("Software");
+            RegistryKey regAdobe = regSoftware.OpenSubKey("Adobe");
+            regSoftware.Close();
 
             if (regAdobe != null)
             {
-                if (regAdobe.OpenSubKey("Acrobat Reader") == null)
+                RegistryKey regReader = regAdobe.OpenSubKey("Acrobat Reader");
+                regAdobe.Close();
+                if (regReader == null)
                 {
                     //Acrobat Reader is not installed
                     AppCommon.ShowNativeErrorMessage(strings.AcrobatReaderNotInstalled);
                 }
                 else
                 {
+                    regReader.Close();
                     _isPdfReaderInstalled = true;
                 }
                 return;

@@ -46,7 +46,7 @@ namespace WirtualnaDrukarka.VirtualPrinterDriver
                 // Conversion fills attachment.ConvertedAttachmentProperties, and the validator
                 // reads it. So validation runs only on success.
                 AttachmentConverterResult conversionResult = this.converter.ConvertAttachment(attachment);
-                Log.Logger.GetLog().Debug("Ended conversion of attachment converted from path ["+attachment.Path+"].\n\tTime elapsed ["+sw.Elapsed+"]\n\tWas successful? " + conversionResult);
+                Log.Logger.GetLog().Debug("Ended conversion of attachment converted from path ["+attachment.Path+"].\n\tTime elapsed ["+sw.Elapsed+"]\n\tWas successful? " + conversionResult.IsSuccess);
 
                 if (conversionResult.IsSuccess){
                     Log.Logger.GetLog().Debug("Starting validation of attachment converted from path ["+attachment.Path+"]");

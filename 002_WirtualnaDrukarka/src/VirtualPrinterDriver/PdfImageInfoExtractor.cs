@@ -24,7 +24,7 @@ namespace WirtualnaDrukarka.VirtualPrinterDriver
         /// Group 1 is the first number and group 2 the fourth, which are read as the width and
         /// height in points; group 3 is the XObject name.
         /// </summary>
-        private static string pattern = @"(?:((?:\d|\.)+)\s(?:(?:\d|\.)+)\s(?:(?:\d|\.)+)\s((?:\d|\.)+)\s(?:(?:\d|\.)+)\w(?:(?:\d|\.)+)\s(?:(?:\d|\.)+)\scm(?:\r\n|\n)(\/?[\w]+) Do)";
+        private static string pattern = @"(?:((?:\d|\.)+)\s(?:(?:\d|\.)+)\s(?:(?:\d|\.)+)\s((?:\d|\.)+)\s(?:(?:\d|\.)+)\s(?:(?:\d|\.)+)\scm(?:\r\n|\n)(\/?[\w]+) Do)";
 
         public PdfImageInfoExtractor(PdfReader documentReader)
         {
